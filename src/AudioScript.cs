@@ -1,0 +1,26 @@
+using UnityEngine;
+
+
+	public class AudioScript : MonoBehaviour {
+
+	public AudioClip coinSound;
+	
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+
+	public void CoinSnd()
+	{
+		// Replaying on one shared source cuts off any sound still playing.
+		audio.clip = coinSound;
+		audio.Play();
+	
+	}
+}

@@ -1,0 +1,44 @@
+using UnityEngine;
+
+public class flyingenemy : MonoBehaviour {
+    float num;
+    public bool staticenemy;
+	// Use this for initialization
+	void Start () {
+        num = 0.04f;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+        if (transform.position.y < -100)
+        {
+            gameObject.SetActive(false);
+        }
+        if(staticenemy == false)
+        {
+            transform.position = new Vector3(transform.position.x + num, transform.position.y, transform.position.z);
+            if (transform.position.x <= -5)
+            {
+                num = 0.04f;
+                transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+            }
+            if (transform.position.x >= 5)
+            {
+                num = -0.04f;
+                transform.rotation = new Quaternion(0f, 180f, 0f, 0f);
+            }
+        }
+	}
+
+    void OnTriggerEnter(Collider c)
+    {
+        if (c.gameObject.name == "ball" && creatingCube.boosterforce == false)
+        {
+            GameObject ieh = Resources.Load("hurteffect") as GameObject;
+            GameObject go = Instantiate(ieh, c.gameObject.transform.position, c.gameObject.transform.rotation) as GameObject;
+            Destroy(go, 1f);
+            c.gameObject.rigidbody.velocity = new Vector3(c.gameObject.rigidbody.velocity.x, 0, c.gameObject.rigidbody.velocity.z);
+            c.gameObject.rigidbody.AddForce(Vector3.down * 30f * Time.deltaTime * 3f, ForceMode.Impulse);
+        }
+    }
+}
