@@ -18,9 +18,7 @@ using UnityEngine;
 
 	public void CoinSnd()
 	{
-		// Replaying on one shared source cuts off any sound still playing.
-		audio.clip = coinSound;
-		audio.Play();
+		audio.PlayOneShot(coinSound);
 	
 	}
 }

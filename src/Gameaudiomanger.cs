@@ -20,15 +20,12 @@ public class Gameaudiomanger : MonoBehaviour {
 		
 	public void CoinSnd(){
 		
-		// Both sounds share one source, so Play cuts off whatever still plays.
-		audio.clip = coinSound;
-		audio.Play ();
+		audio.PlayOneShot(coinSound);
 	}
 	
 	public void BoosterCoinSnd(){
 		
-		audio.clip = boosterSound;
-		audio.Play ();
+		audio.PlayOneShot(boosterSound);
 	}
 
 }

@@ -1,0 +1,24 @@
+using UnityEngine;
+using static Scenes;
+using static System.Console;
+
+Loading();
+Frames(1);
+WriteLine($"loaded {Application.loadedLevelName}; insets {title.pixelInset.width}x{title.pixelInset.height}, {load.pixelInset.width}x{load.pixelInset.height}");
+Level();
+Frames(150);
+WriteLine($"fly x {fly.transform.position.x} turned {fly.transform.rotation.y}; rise y {rise.transform.position.y}; spins {spinX.transform.eulerAngles.x}, {spinZ.transform.eulerAngles.z}");
+bool Hurt() => GameObject.Find("hurteffect(Clone)") != null;
+Touch(fly, ball);
+WriteLine($"fly hit: ball velocity y {body.velocity.y}, hurt {Hurt()}");
+Touch(rise, ball);
+WriteLine($"rise hit: ball velocity y {body.velocity.y}, balldead {creatingCube.balldead}");
+Frames(51);
+Touch(life, ball);
+WriteLine($"1 s on: hurt {Hurt()}, rise y {rise.transform.position.y}; life taken: effect {ballcollision.Llifeeffect.activeSelf}");
+Frames(1010);
+WriteLine($"20 s on: effect {ballcollision.Llifeeffect.activeSelf}, templife {lifeobjtime.templife}");
+coins.CoinSnd();
+sounds.CoinSnd();
+sounds.BoosterCoinSnd();
+WriteLine("clips: " + string.Join(", ", coins.audio.started.ConvertAll(c => c.name)));
