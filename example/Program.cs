@@ -3,11 +3,11 @@ using static Scenes;
 using static System.Console;
 
 Loading();
-Frames(1);
-WriteLine($"loaded {Application.loadedLevelName}; insets {title.pixelInset.width}x{title.pixelInset.height}, {load.pixelInset.width}x{load.pixelInset.height}");
+Frames(26);
+WriteLine($"loaded {Application.loadedLevelName}; insets {title.pixelInset}, {load.pixelInset}");
 Level();
 Frames(150);
-WriteLine($"fly x {fly.transform.position.x} turned {fly.transform.rotation.y}; rise y {rise.transform.position.y}; spins {spinX.transform.eulerAngles.x}, {spinZ.transform.eulerAngles.z}");
+WriteLine($"fly x {fly.transform.position.x} turned {fly.transform.eulerAngles.y}; rise y {rise.transform.position.y}; spins {spinX.transform.eulerAngles.x}, {spinZ.transform.eulerAngles.z}");
 bool Hurt() => GameObject.Find("hurteffect(Clone)") != null;
 Touch(fly, ball);
 WriteLine($"fly hit: ball velocity y {body.velocity.y}, hurt {Hurt()}");

@@ -1,4 +1,4 @@
-// The host's part: lays out the scenes' objects, runs frames and delivers touches.
+// The host's part: the scenes' objects, frames and touches.
 using UnityEngine;
 
 public static class Scenes {

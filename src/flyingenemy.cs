@@ -20,12 +20,12 @@ public class flyingenemy : MonoBehaviour {
             if (transform.position.x <= -5)
             {
                 num = 0.04f;
-                transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                transform.eulerAngles = new Vector3(0f, 0f, 0f);
             }
             if (transform.position.x >= 5)
             {
                 num = -0.04f;
-                transform.rotation = new Quaternion(0f, 180f, 0f, 0f);
+                transform.eulerAngles = new Vector3(0f, 180f, 0f);
             }
         }
 	}

@@ -23,7 +23,7 @@ public class flyingenemynew : MonoBehaviour {
     }
     void OnTriggerEnter(Collider c)
     {
-        ballhitsme = 1;
+        if (c.gameObject.name == "ball") ballhitsme = 1;
         if (c.gameObject.name == "ball" && creatingCube.boosterforce == false)
         {
             GameObject ieh = Resources.Load("hurteffect") as GameObject;

@@ -21,6 +21,7 @@ public class lifeobjtime : MonoBehaviour {
         if(countlife == true)
         {
             countlife = false;
+            StopAllCoroutines();
             StartCoroutine(lifecount(20f));
         }
 	}

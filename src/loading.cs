@@ -15,7 +15,6 @@ public class loading : MonoBehaviour {
         GuiTextureSizer(Loading, 350f, 159f);
         
         StartCoroutine(wiat());
-        Application.LoadLevel(scenename);
 	}
 	
 	// Update is called once per frame
@@ -36,5 +35,6 @@ public class loading : MonoBehaviour {
     IEnumerator wiat()
     {
         yield return new WaitForSeconds(0.5f);
+        Application.LoadLevel(scenename);
     }
 }

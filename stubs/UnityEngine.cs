@@ -9,7 +9,7 @@ public class Object {
 	public string name;
 	public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) =>
 		new GameObject(original.name + "(Clone)") { transform = { position = position, rotation = rotation } };
-	public static void Destroy(Object obj, float t) => Engine.Run(Remove(obj, t));
+	public static void Destroy(Object obj, float t) => Engine.Run(Remove(obj, t), obj);
 	static IEnumerator Remove(Object obj, float t) {
 		yield return new WaitForSeconds(t);
 		Engine.scene.Remove(obj as GameObject);
@@ -27,7 +27,7 @@ public class GameObject : Object {
 	public Rigidbody rigidbody => GetComponent<Rigidbody>();
 	public GUITexture guiTexture => GetComponent<GUITexture>();
 	public static GameObject Find(string name) => Engine.scene.Find(g => g.activeSelf && g.name == name);
-	public void SendMessage(string method, object value) { foreach (Component c in components.ToArray()) c.Call(method, value); }
+	public void SendMessage(string method, object value) { foreach (Component c in components) c.Call(method, value); }
 }
 
 public class Component : Object {
@@ -39,7 +39,8 @@ public class Component : Object {
 
 public class MonoBehaviour : Component {
 	internal bool started;
-	public void StartCoroutine(IEnumerator routine) => Engine.Run(routine);
+	public void StartCoroutine(IEnumerator routine) => Engine.Run(routine, this);
+	public void StopAllCoroutines() => Engine.waiting.RemoveAll(w => w.owner == this);
 }
 
 public class Transform {
@@ -48,14 +49,13 @@ public class Transform {
 	public void Rotate(float x, float y, float z) => eulerAngles += new Vector3(x, y, z);
 }
 
-public struct Vector3(float x, float y, float z) {
-	public float x = x, y = y, z = z;
+public record struct Vector3(float x, float y, float z) {
 	public static Vector3 down => new(0, -1, 0);
 	public static Vector3 operator *(Vector3 a, float d) => new(a.x * d, a.y * d, a.z * d);
 	public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
 }
-public struct Quaternion(float x, float y, float z, float w) { public float x = x, y = y, z = z, w = w; }
-public struct Rect(float x, float y, float width, float height) { public float x = x, y = y, width = width, height = height; }
+public struct Quaternion { }
+public record struct Rect(float x, float y, float width, float height);
 
 public class Collider : Component { }
 public class GUITexture : Component { public Rect pixelInset; }
@@ -78,7 +78,7 @@ public static class Random {
 public static class Resources {
 	public static Object Load(string path) {
 		if (System.IO.Directory.GetFiles(System.AppContext.BaseDirectory + "Resources", path + ".*").Length == 0) return null;
-		GameObject asset = new GameObject(path);
+		GameObject asset = new(path);
 		Engine.scene.Remove(asset);
 		return asset;
 	}
@@ -90,18 +90,18 @@ public static class Application {
 
 public static class Engine {
 	internal static List<GameObject> scene = new();
-	static List<(IEnumerator routine, float at)> waiting = new();
-	internal static void Run(IEnumerator e) { if (e.MoveNext()) waiting.Add((e, Time.time + ((e.Current as WaitForSeconds)?.seconds ?? 0))); }
+	internal static List<(IEnumerator routine, float at, Object owner)> waiting = new();
+	internal static void Run(IEnumerator e, Object owner) { if (e.MoveNext()) waiting.Add((e, Time.time + ((e.Current as WaitForSeconds)?.seconds ?? 0), owner)); }
 	public static void Frame() {
 		foreach (GameObject g in scene.ToArray())
-			foreach (Component c in g.components.ToArray())
+			foreach (Component c in g.components)
 				if (g.activeSelf && c is MonoBehaviour m) {
 					if (!m.started) { m.started = true; m.Call("Start"); }
 					m.Call("Update");
 				}
 		Time.time += Time.deltaTime;
 		foreach (var w in waiting.ToArray())
-			if (Time.time >= w.at) { waiting.Remove(w); Run(w.routine); }
+			if (Time.time >= w.at) { waiting.Remove(w); Run(w.routine, w.owner); }
 	}
 	public static void Clear() { scene.Clear(); waiting.Clear(); }
 }

@@ -2,7 +2,6 @@ using UnityEngine;
 using Xunit;
 using static Scenes;
 
-// One class: the scene and flags are static.
 public class JobTests {
 	public JobTests() {
 		Level();
@@ -45,11 +44,11 @@ public class JobTests {
 		Transform e = fly.transform;
 		e.position.x = 4.97f;
 		Frames(2);
-		Assert.Equal(180, e.rotation.y);
+		Assert.Equal(180, e.eulerAngles.y);
 		Assert.Equal(4.97f, e.position.x, 3);
 		e.position.x = -4.97f;
 		Frames(2);
-		Assert.Equal(0, e.rotation.y);
+		Assert.Equal(0, e.eulerAngles.y);
 		Assert.Equal(-4.97f, e.position.x, 3);
 		fly.staticenemy = true;
 		e.position.y = -101;
@@ -74,6 +73,9 @@ public class JobTests {
 		Frames(1);
 		float y = rise.transform.position.y;
 		Assert.InRange(y, 0.04f, 0.1f);
+		Touch(rise, fly.gameObject.AddComponent<Collider>());
+		Frames(1);
+		Assert.Equal(2 * y, y = rise.transform.position.y);
 		Touch(rise, ball);
 		Frames(1);
 		Assert.Equal(y, rise.transform.position.y);
@@ -103,6 +105,8 @@ public class JobTests {
 	public void ExtraLifeLastsTwentySeconds() {
 		Frames(1);
 		Touch(life, ball);
+		Frames(500);
+		Touch(life, ball);
 		Frames(990);
 		Assert.True(lifeobjtime.templife);
 		Frames(20);
@@ -112,7 +116,7 @@ public class JobTests {
 	[Fact]
 	public void LoadingFitsTexturesAndLoadsTheLevel() {
 		Loading();
-		Frames(1);
+		Frames(26);
 		Assert.Equal(new Rect(0, 0, 424.2f, 198.75f), title.pixelInset);
 		Assert.Equal(new Rect(0, 0, 210, 99.375f), load.pixelInset);
 		Assert.Equal("level1", Application.loadedLevelName);
