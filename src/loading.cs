@@ -14,7 +14,7 @@ public class loading : MonoBehaviour {
         GuiTextureSizer(Title, 707f, 318f);
         GuiTextureSizer(Loading, 350f, 159f);
         
-        StartCoroutine(wiat());
+        StartCoroutine(Wait());
 	}
 	
 	// Update is called once per frame
@@ -22,9 +22,9 @@ public class loading : MonoBehaviour {
         
 	}
 
-    private void GuiTextureSizer(GUITexture guitextureName, float textureWidth, float textureHeight)
+    private void GuiTextureSizer(GUITexture texture, float textureWidth, float textureHeight)
     {
-        guitextureName.pixelInset = new Rect(
+        texture.pixelInset = new Rect(
             0,
             0,
         Screen.width * (textureWidth / buildTexPageWidth),
@@ -32,7 +32,7 @@ public class loading : MonoBehaviour {
        );
     }
 
-    IEnumerator wiat()
+    IEnumerator Wait()
     {
         yield return new WaitForSeconds(0.5f);
         Application.LoadLevel(scenename);
