@@ -34,8 +34,7 @@ public class flyingenemy : MonoBehaviour {
     {
         if (c.gameObject.name == "ball" && creatingCube.boosterforce == false)
         {
-            GameObject ieh = Resources.Load("hurteffect") as GameObject;
-            GameObject go = Instantiate(ieh, c.gameObject.transform.position, c.gameObject.transform.rotation) as GameObject;
+            GameObject go = Instantiate(Resources.Load("hurteffect"), c.gameObject.transform.position, c.gameObject.transform.rotation) as GameObject;
             Destroy(go, 1f);
             c.gameObject.rigidbody.velocity = new Vector3(c.gameObject.rigidbody.velocity.x, 0, c.gameObject.rigidbody.velocity.z);
             c.gameObject.rigidbody.AddForce(Vector3.down * 30f * Time.deltaTime * 3f, ForceMode.Impulse);

@@ -26,8 +26,7 @@ public class flyingenemynew : MonoBehaviour {
         if (c.gameObject.name == "ball") ballhitsme = 1;
         if (c.gameObject.name == "ball" && creatingCube.boosterforce == false)
         {
-            GameObject ieh = Resources.Load("hurteffect") as GameObject;
-            GameObject go = Instantiate(ieh, c.gameObject.transform.position, c.gameObject.transform.rotation) as GameObject;
+            GameObject go = Instantiate(Resources.Load("hurteffect"), c.gameObject.transform.position, c.gameObject.transform.rotation) as GameObject;
             Destroy(go, 1f);
             c.gameObject.rigidbody.AddForce(Vector3.down * 3000f * Time.deltaTime * 3f, ForceMode.Impulse);
             creatingCube.balldead = true;
