@@ -1,11 +1,11 @@
 using UnityEngine;
 
 public class flyingenemy : MonoBehaviour {
-    float num;
+    float speed;
     public bool staticenemy;
 	// Use this for initialization
 	void Start () {
-        num = 0.04f;
+        speed = 0.04f;
 	}
 	
 	// Update is called once per frame
@@ -16,15 +16,15 @@ public class flyingenemy : MonoBehaviour {
         }
         if(staticenemy == false)
         {
-            transform.position = new Vector3(transform.position.x + num, transform.position.y, transform.position.z);
+            transform.position = new Vector3(transform.position.x + speed, transform.position.y, transform.position.z);
             if (transform.position.x <= -5)
             {
-                num = 0.04f;
+                speed = 0.04f;
                 transform.eulerAngles = new Vector3(0f, 0f, 0f);
             }
             if (transform.position.x >= 5)
             {
-                num = -0.04f;
+                speed = -0.04f;
                 transform.eulerAngles = new Vector3(0f, 180f, 0f);
             }
         }

@@ -2,19 +2,19 @@ using UnityEngine;
 using System.Collections;
 
 public class flyingenemynew : MonoBehaviour {
-    float rnum;
+    float speed;
     int ballhitsme;
 	// Use this for initialization
 	void Start () {
         ballhitsme = 0;
-        rnum = Random.Range(0.04f, 0.1f);
+        speed = Random.Range(0.04f, 0.1f);
 	}
 	
 	// Update is called once per frame
 	void Update () {
         if (creatingCube.enmyinlive && ballhitsme == 0)
         {
-            transform.position = new Vector3(transform.position.x, transform.position.y + rnum, transform.position.z);
+            transform.position = new Vector3(transform.position.x, transform.position.y + speed, transform.position.z);
         }
 	}
     IEnumerator Wait2sec(float secs)
