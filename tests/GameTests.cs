@@ -2,8 +2,8 @@ using UnityEngine;
 using Xunit;
 using static Scenes;
 
-public class JobTests {
-	public JobTests() {
+public class GameTests {
+	public GameTests() {
 		Level();
 		creatingCube.boosterforce = creatingCube.balldead = lifeobjtime.countlife = lifeobjtime.templife = false;
 		body.velocity = new Vector3(1, 5, 2);
